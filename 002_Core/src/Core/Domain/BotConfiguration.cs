@@ -1,0 +1,10 @@
+namespace Core.Domain
+{
+    /// <summary>
+    /// Settings for the bot's timing.
+    /// </summary>
+    public interface BotConfiguration
+    {
+        int IntervalToAct();
+    }
+}

@@ -1,0 +1,26 @@
+using Core.Domain;
+using System.Collections.Generic;
+
+namespace Infrastructure
+{
+    /// <summary>
+    /// Head layout given in the constructor.
+    /// </summary>
+    public class InMemoryHeadConfiguration : HeadConfiguration
+    {
+        private readonly Dictionary<BrainSector, HeadPiece> HeadPieces = new Dictionary<BrainSector, HeadPiece>();
+
+        public InMemoryHeadConfiguration(Dictionary<BrainSector, HeadPiece> headPieces)
+        {
+            HeadPieces = headPieces;
+        }
+
+        /// <summary>
+        /// Returns the same dictionary instance, so heads built from it share their pieces.
+        /// </summary>
+        public Dictionary<BrainSector, HeadPiece> GetHeadPieces()
+        {
+            return HeadPieces;
+        }
+    }
+}
