@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Presentation;
 using Core.Actions;
 using Core.Domain;
@@ -107,7 +108,7 @@ namespace Test.Unit.ACVSimulator.Presentation
         private void ThenHeadIsShownInView()
         {
             // Exactly one call is expected because this test presents once and never touches.
-            view.Received(1).ShowHead(Arg.Is<List<HeadPiece>>(head.GetHeadPieces()));
+            view.Received(1).ShowHead(Arg.Is<List<HeadPiece>>(pieces => pieces.SequenceEqual(head.GetHeadPieces())));
         }
     }
 }

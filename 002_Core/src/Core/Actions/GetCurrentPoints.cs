@@ -9,6 +9,8 @@ namespace Core.Actions
     {
         private readonly Presentation.HeadRepository headRepository;
 
+        public GetCurrentPoints() { }
+
         public GetCurrentPoints(Presentation.HeadRepository headRepository)
         {
             this.headRepository = headRepository;

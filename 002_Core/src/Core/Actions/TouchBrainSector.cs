@@ -16,7 +16,7 @@ namespace Core.Actions
 			this.headRepository = headRepository;
 		}
 
-		public Head Execute(BrainSector brainSector)
+		public virtual Head Execute(BrainSector brainSector)
 		{
 			var head = headRepository.Retrieve();
 			// Throws if the sector has no piece mapped to it.

@@ -14,6 +14,7 @@ namespace Core.Domain
 		CenterLeft,
 		CenterRight,
 		BottomLeft,
-		BottomRight
+		BottomRight,
+		Frontal
 	}
 }
