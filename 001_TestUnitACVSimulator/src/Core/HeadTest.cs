@@ -45,6 +45,15 @@ namespace Test.Unit.ACVSimulator.Core
             ThenTheLeftEyeIsFixed();
         }
 
+        [Test]
+        public void touch_unmapped_brain_sector_throws()
+        {
+            GivenThereIsALeftEyeRelatedWith(BrainSector.Frontal);
+            GivenThereIsAHeadBasedOnConfig();
+
+            Assert.Throws<System.Exception>(() => WhenTheBrainIsTouchedIn(BrainSector.Center));
+        }
+
         private void GivenThereIsALeftEyeRelatedWith(BrainSector brainSector)
         {
             leftEye = new HeadPiece(HeadPieceType.LeftEye);

@@ -1,0 +1,18 @@
+using NUnit.Framework;
+using UnityEngine.SceneManagement;
+
+namespace Test.Unit.ACVSimulator
+{
+    public class NavigationTest
+    {
+        [Test]
+        public void scenes_ask_for_their_build_index()
+        {
+            new NavigateOnLoad().SendMessage("Start");
+            Assert.AreEqual(2, SceneManager.RequestedBuildIndex);
+
+            new Navigation().LoadScene(1);
+            Assert.AreEqual(1, SceneManager.RequestedBuildIndex);
+        }
+    }
+}
