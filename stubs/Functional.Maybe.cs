@@ -36,6 +36,9 @@ namespace Functional.Maybe
         }
     }
 
+    /// <summary>
+    /// Wraps plain values.
+    /// </summary>
     public static class MaybeExtensions
     {
         /// <summary>

@@ -30,6 +30,9 @@ namespace UniRx
         }
     }
 
+    /// <summary>
+    /// Operators on streams, handed on to System.Reactive.
+    /// </summary>
     public static class ObservableExtensions
     {
         public static IObservable<T> Do<T>(this IObservable<T> source, Action<T> onNext)

@@ -3,6 +3,9 @@ using UnityEngine.SceneManagement;
 
 namespace Test.Unit.ACVSimulator
 {
+    /// <summary>
+    /// The scene scripts ask for the build index they are given.
+    /// </summary>
     public class NavigationTest
     {
         [Test]

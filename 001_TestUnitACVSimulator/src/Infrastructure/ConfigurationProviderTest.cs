@@ -6,6 +6,9 @@ using NUnit.Framework;
 
 namespace Test.Unit.ACVSimulator.Infrastructure
 {
+    /// <summary>
+    /// The head layouts the providers give.
+    /// </summary>
     public class ConfigurationProviderTest
     {
         [Test]
