@@ -100,9 +100,8 @@ namespace Test.Unit.ACVSimulator.Presentation
         
         private void ThenTheHeadViewShouldBeUpdated()
         {
-	        // Received() without a count means at least one call, and Present has already called
-	        // ShowHead once.
-	        view.Received().ShowHead(Arg.Any<List<HeadPiece>>());
+	        // Present has already called ShowHead once, so the touch must make a second call.
+	        view.Received(2).ShowHead(Arg.Any<List<HeadPiece>>());
         }
         
         private void ThenHeadIsShownInView()
