@@ -84,9 +84,7 @@ namespace Presentation
         {
             this.view.ShowBrainSectorCooldown(brainSector, BRAIN_SECTOR_COOLDOWN);
             // Uses local wall-clock time, so a change to the system clock shifts cooldowns.
-            var now = System.DateTime.Now;
-            var secondsToAdd = BRAIN_SECTOR_COOLDOWN;
-            brainSectorsCooldownsMap[brainSector] = now.AddSeconds(secondsToAdd);
+            brainSectorsCooldownsMap[brainSector] = System.DateTime.Now.AddSeconds(BRAIN_SECTOR_COOLDOWN);
         }
 
         private bool IsBrainSectorOnCooldown(BrainSector brainSector)

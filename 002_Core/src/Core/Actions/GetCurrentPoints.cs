@@ -21,8 +21,7 @@ namespace Core.Actions
             var head = headRepository.Retrieve();
             var startTime = head.GetInitTime();
             // Fractional seconds, taken from local time.
-            var seconds = (System.DateTime.Now - startTime).TotalSeconds;
-            return seconds;
+            return (System.DateTime.Now - startTime).TotalSeconds;
         }
     }
 }
