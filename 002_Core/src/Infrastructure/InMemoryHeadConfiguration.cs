@@ -8,11 +8,11 @@ namespace Infrastructure
     /// </summary>
     public class InMemoryHeadConfiguration : HeadConfiguration
     {
-        private readonly Dictionary<BrainSector, HeadPiece> HeadPieces = new Dictionary<BrainSector, HeadPiece>();
+        private readonly Dictionary<BrainSector, HeadPiece> headPieces;
 
         public InMemoryHeadConfiguration(Dictionary<BrainSector, HeadPiece> headPieces)
         {
-            HeadPieces = headPieces;
+            this.headPieces = headPieces;
         }
 
         /// <summary>
@@ -20,7 +20,7 @@ namespace Infrastructure
         /// </summary>
         public Dictionary<BrainSector, HeadPiece> GetHeadPieces()
         {
-            return HeadPieces;
+            return this.headPieces;
         }
     }
 }
