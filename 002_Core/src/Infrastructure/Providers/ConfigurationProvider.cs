@@ -15,15 +15,15 @@ namespace Infrastructure.Providers
         /// </summary>
         public static HeadConfiguration ProvideDefaultHeadConfiguration()
         {
-            var dictonary = new Dictionary<BrainSector, HeadPiece>();
-            dictonary.Add(BrainSector.BottomLeft, new HeadPiece(HeadPieceType.LeftMouth));
-            dictonary.Add(BrainSector.BottomRight, new HeadPiece(HeadPieceType.RightMouth));
-            dictonary.Add(BrainSector.Center, new HeadPiece(HeadPieceType.Nose));
-            dictonary.Add(BrainSector.CenterLeft, new HeadPiece(HeadPieceType.Chin));
-            dictonary.Add(BrainSector.CenterRight, new HeadPiece(HeadPieceType.ForeHead));
-            dictonary.Add(BrainSector.TopRight, new HeadPiece(HeadPieceType.RightEye));
-            dictonary.Add(BrainSector.TopLeft, new HeadPiece(HeadPieceType.LeftEye));
-            return new InMemoryHeadConfiguration(dictonary);
+            var dictionary = new Dictionary<BrainSector, HeadPiece>();
+            dictionary.Add(BrainSector.BottomLeft, new HeadPiece(HeadPieceType.LeftMouth));
+            dictionary.Add(BrainSector.BottomRight, new HeadPiece(HeadPieceType.RightMouth));
+            dictionary.Add(BrainSector.Center, new HeadPiece(HeadPieceType.Nose));
+            dictionary.Add(BrainSector.CenterLeft, new HeadPiece(HeadPieceType.Chin));
+            dictionary.Add(BrainSector.CenterRight, new HeadPiece(HeadPieceType.ForeHead));
+            dictionary.Add(BrainSector.TopRight, new HeadPiece(HeadPieceType.RightEye));
+            dictionary.Add(BrainSector.TopLeft, new HeadPiece(HeadPieceType.LeftEye));
+            return new InMemoryHeadConfiguration(dictionary);
         }
 
         /// <summary>
@@ -31,7 +31,7 @@ namespace Infrastructure.Providers
         /// </summary>
         public static HeadConfiguration ProvideRandomHeadConfiguration()
         {
-            var dictonary = new Dictionary<BrainSector, HeadPiece>();
+            var dictionary = new Dictionary<BrainSector, HeadPiece>();
 
             var brainSectors = new List<BrainSector>();
             brainSectors.Add(BrainSector.BottomLeft);
@@ -45,15 +45,15 @@ namespace Infrastructure.Providers
             // Seven sectors shuffled, so the indices 0 to 6 below are always valid and unique.
             var randomBrainSectors = brainSectors.Shuffle().ToList();
 
-            dictonary.Add(randomBrainSectors[0], new HeadPiece(HeadPieceType.LeftMouth));
-            dictonary.Add(randomBrainSectors[1], new HeadPiece(HeadPieceType.RightMouth));
-            dictonary.Add(randomBrainSectors[2], new HeadPiece(HeadPieceType.Nose));
-            dictonary.Add(randomBrainSectors[3], new HeadPiece(HeadPieceType.Chin));
-            dictonary.Add(randomBrainSectors[4], new HeadPiece(HeadPieceType.ForeHead));
-            dictonary.Add(randomBrainSectors[5], new HeadPiece(HeadPieceType.RightEye));
-            dictonary.Add(randomBrainSectors[6], new HeadPiece(HeadPieceType.LeftEye));
+            dictionary.Add(randomBrainSectors[0], new HeadPiece(HeadPieceType.LeftMouth));
+            dictionary.Add(randomBrainSectors[1], new HeadPiece(HeadPieceType.RightMouth));
+            dictionary.Add(randomBrainSectors[2], new HeadPiece(HeadPieceType.Nose));
+            dictionary.Add(randomBrainSectors[3], new HeadPiece(HeadPieceType.Chin));
+            dictionary.Add(randomBrainSectors[4], new HeadPiece(HeadPieceType.ForeHead));
+            dictionary.Add(randomBrainSectors[5], new HeadPiece(HeadPieceType.RightEye));
+            dictionary.Add(randomBrainSectors[6], new HeadPiece(HeadPieceType.LeftEye));
 
-            return new InMemoryHeadConfiguration(dictonary);
+            return new InMemoryHeadConfiguration(dictionary);
         }
 
         public static BotConfiguration ProvideDefaultBotConfiguration()
