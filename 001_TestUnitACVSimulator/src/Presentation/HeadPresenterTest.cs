@@ -91,11 +91,10 @@ namespace Test.Unit.ACVSimulator.Presentation
             headPresenter.Present();
         }
 
-        private void WhenTheBrainIsTouchedIn(object brainSector)
+        private void WhenTheBrainIsTouchedIn(BrainSector brainSector)
         {
-	        // Raising the view event stands in for a player touch. Frontal is the sector mapped to
-	        // the left eye.
-	        view.OnBrainSectorTouched += Raise.Event<System.Action<BrainSector>>(BrainSector.Frontal);
+	        // Raising the view event stands in for a player touch.
+	        view.OnBrainSectorTouched += Raise.Event<System.Action<BrainSector>>(brainSector);
         }
         
         private void ThenTheHeadViewShouldBeUpdated()
