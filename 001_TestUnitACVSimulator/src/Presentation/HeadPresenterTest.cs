@@ -74,11 +74,11 @@ namespace Test.Unit.ACVSimulator.Presentation
 
         private void GivenThereIsABrainWithALeftEyeMapped()
         {
-	        var headSectorWithHeadPieces = new Dictionary<BrainSector, HeadPiece>()
+	        var brainSectorsWithHeadPieces = new Dictionary<BrainSector, HeadPiece>()
 	        {
 		        {BrainSector.Frontal, new HeadPiece(HeadPieceType.LeftEye)}
 	        };
-	        var configuration = new InMemoryHeadConfiguration(headSectorWithHeadPieces);
+	        var configuration = new InMemoryHeadConfiguration(brainSectorsWithHeadPieces);
             head = new Head(configuration);
             
             // Present reads the head from this action, so the mapped left eye is what reaches the
